@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace CoDFontExplorer2
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            // Must run before any window is created. False selects GDI text rendering for
+            // controls.
+            Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new Form1());
+        }
+    }
+}
