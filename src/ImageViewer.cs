@@ -50,7 +50,7 @@ namespace CoDFontExplorer2
 				}
 				catch
 				{
-					Bitmap bmp = display_image.Clone (new Rectangle (0,0, display_image.Width, display_image.Height), PixelFormat.Format32bppArgb);
+					Bitmap bmp = new Bitmap (display_image);
 					display_image = bmp;
 				}
 
