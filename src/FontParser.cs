@@ -21,12 +21,12 @@ namespace CoDFontExplorer2
 			string[] Parts = s.Split(',');
 			foreach(string Part in Parts)
 			{
-				string[] result = Part.Split('=');
-				string name = result[0];
-				string sValue = result[1];
-
 				try
 				{
+					string[] result = Part.Split('=');
+					string name = result[0];
+					string sValue = result[1];
+
 					if (name == "Name")
 					{
 						_Name = sValue;

@@ -41,16 +41,18 @@ namespace CoDFontExplorer2
 
 			try
 			{
+				Bitmap old_image = display_image;
 				display_image = new Bitmap (sPath);
 				// Graphics.FromImage throws for indexed pixel formats. In that case the image is
 				// copied to 32bpp ARGB so the outlines can later be drawn onto display_image.
 				try
 				{
-					Graphics g = Graphics.FromImage (display_image);
+					Graphics.FromImage (display_image).Dispose ();
 				}
 				catch
 				{
 					Bitmap bmp = new Bitmap (display_image);
+					display_image.Dispose ();
 					display_image = bmp;
 				}
 
@@ -58,6 +60,8 @@ namespace CoDFontExplorer2
 
 				this.pictureBox1.Size = s;
 				this.pictureBox1.Image = display_image;
+				if (old_image != null)
+					old_image.Dispose ();
 
                 #region Resize
 
@@ -87,9 +91,11 @@ namespace CoDFontExplorer2
 
 		private void ShowChar(Graphics g, Color line_color, System.Drawing.Drawing2D.DashStyle line_style, int line_width, RectangleF rect)
 		{
-			Pen pen = new Pen(line_color, line_width);
-			pen.DashStyle = line_style;
-			g.DrawRectangle (pen, rect.Left, rect.Top, rect.Width, rect.Height);
+			using (Pen pen = new Pen(line_color, line_width))
+			{
+				pen.DashStyle = line_style;
+				g.DrawRectangle (pen, rect.Left, rect.Top, rect.Width, rect.Height);
+			}
 		}
 
 		/// <summary>
@@ -137,6 +143,7 @@ namespace CoDFontExplorer2
 
 			// Draws on a copy so display_image keeps no red frame and the timer can swap between
 			// the two images.
+			Bitmap old_working_image = working_image;
 			working_image = new Bitmap (display_image);
 
 			using (Graphics g = Graphics.FromImage(working_image))
@@ -157,6 +164,8 @@ namespace CoDFontExplorer2
 			}
 
 			pictureBox1.Image = working_image;
+			if (old_working_image != null)
+				old_working_image.Dispose ();
 
 			// Starting at true makes the first tick show display_image, and the frame then blinks
 			// on each tick.

@@ -56,6 +56,9 @@ namespace CoDFontExplorer2.Tests
 
 			Assert.Equal(12, font.Size);
 			Assert.Equal(FontStyle.Italic, font.Style);
+
+			// A part without '=' is passed over too.
+			Assert.Equal(FontStyle.Italic, FontParser.FromString("Bold,Style=2").Style);
 		}
 	}
 }
