@@ -2,7 +2,6 @@ using System;
 using System.Text;
 
 using System.IO;
-using System.Windows.Forms;
 
 
 namespace CoDFontExplorer2
@@ -38,19 +37,13 @@ namespace CoDFontExplorer2
 				this.nRecordCount = reader.ReadUInt32();
 				this.nImageFileOffset = reader.ReadUInt32();
 				
-				byte[] bytes = new byte[100];
-				
 				// Seeks are absolute, so the reader's position afterwards is past the image name,
 				// not after the header.
 				reader.BaseStream.Seek(this.nFilenameOffset,SeekOrigin.Begin);
-				
-					bytes = reader.ReadBytes(100);
-					this.font_filename = System.Text.Encoding.UTF8.GetString(bytes);
+				this.font_filename = Encoding.UTF8.GetString(reader.ReadBytes(100));
 				
 				reader.BaseStream.Seek(this.nImageFileOffset,SeekOrigin.Begin);
-				
-					bytes = reader.ReadBytes(100);
-					this.image_filename = System.Text.Encoding.UTF8.GetString(bytes);
+				this.image_filename = Encoding.UTF8.GetString(reader.ReadBytes(100));
 
 			}
 			catch (Exception e)
