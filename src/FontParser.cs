@@ -18,8 +18,7 @@ namespace CoDFontExplorer2
 			GraphicsUnit _Unit = GraphicsUnit.Point;
 			byte _CharSet = 0;
 
-			string[] Parts = s.Split(',');
-			foreach(string Part in Parts)
+			foreach(string Part in s.Split(','))
 			{
 				try
 				{
@@ -56,18 +55,13 @@ namespace CoDFontExplorer2
 				}
 			}
 
-			Font font = new Font(_Name,_Size, _Style,_Unit,_CharSet);
-
-			return font;
-
+			return new Font(_Name,_Size, _Style,_Unit,_CharSet);
 		}
 
 
 		public static string ToString(Font font)
 		{
-			string result = string.Format (CultureInfo.InvariantCulture, "Name={0},Size={1},Style={2},CharSet={3},Units={4}",font.Name,font.Size,(byte)font.Style,font.GdiCharSet,(byte)font.Unit);
-
-			return result;
+			return string.Format (CultureInfo.InvariantCulture, "Name={0},Size={1},Style={2},CharSet={3},Units={4}",font.Name,font.Size,(byte)font.Style,font.GdiCharSet,(byte)font.Unit);
 		}
 	}
 }
