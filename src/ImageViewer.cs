@@ -192,15 +192,9 @@ namespace CoDFontExplorer2
 		private void pictureBox1_Click(object sender, EventArgs e)
 		{
 			MouseEventArgs me = e as MouseEventArgs;
-			int clientX = me.X;
-			int clientY = me.Y;
-			int width = display_image.Size.Width;
-			int height = display_image.Size.Height;
 			// Dividing by the image size puts the click in the same 0..1 space as Record uv
 			// fields. The box sits at 0,0 at image size, so x = 64 on a 256-wide image gives 0.25.
-			float locationX = (float)clientX / (float)width;
-			float locationY = (float)clientY / (float)height;
-			PointF location = new PointF (locationX, locationY);
+			PointF location = new PointF ((float)me.X / display_image.Width, (float)me.Y / display_image.Height);
 
 			click_delegate (location);
 		}
